@@ -1,0 +1,8 @@
+namespace LanroRen
+{
+    public enum hkCharacterPropertyTypeEnum
+    {
+        REF_BEHAVIOR_FILE,
+        FLOAT
+    }
+}
