@@ -41,7 +41,7 @@ namespace LanroRen.Example
 
             Form form = new Form();
             form.Text = "Behavior File Reference Editor";
-            form.Width = 760;
+            form.Width = 960;
             form.KeyPreview = true;
             form.KeyDown += delegate(object sender, KeyEventArgs e)
             {

@@ -42,8 +42,8 @@ namespace LanroRen
 
         private void OnMessage(object sender, string message, object data, string member, int index)
         {
-            if (message == "DataChange" && sender != this && m_nodeRef.QuickDeref(0) != null
-                && (data == null || data == m_nodeRef.QuickDeref(0)))
+            hkBaseNode node = m_nodeRef.QuickDeref(0);
+            if (message == "DataChange" && sender != this && node != null && (data == null || data == node))
             {
                 m_refresh();
             }
