@@ -276,7 +276,6 @@ namespace LanroRen
         {
             hkBehaviorFileReference theBFR = GetBFR();
 
-            hkCharacter currCharacter = hkDataStore.CurrentCharacter.QuickDeref(0);
             hkRefFile referencedBehaviorFile = hkDataStore.GetCurrentCharacterBFR(theBFR);
 
             if (referencedBehaviorFile != null)
